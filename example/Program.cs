@@ -16,7 +16,9 @@ public static class Program
 		Application.loadedLevel = level;
 		Car car = new GameObject("Car").AddComponent<Car>();
 		typeof(Car).GetField(flag)?.SetValue(car, true);
-		HudController hud = new GameObject("HUD").AddComponent<HudController>();
+		GameObject hudObject = new GameObject("HUD");
+		HudController hud = hudObject.AddComponent<HudController>();
+		hudObject.AddComponent<LevelController>();
 		hud.Start();
 		hud.OnGUI();
 		GUI.clickX = x;

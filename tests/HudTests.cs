@@ -19,7 +19,7 @@ public class HudTests
 	{
 		Assert.DoesNotContain("loading", Run(3, "clear", -1, -1));
 		string output = Run(3, "clear", 400, 250);
-		foreach (string line in new[] { "mainbg at", "cleartitlr at", "nextlevel at", "moregames at", "loading at", "crash 1" })
+		foreach (string line in new[] { "mainbg at", "cleartitlr at", "nextlevel at", "moregames at", "loading at", "load level 4", "crash 1" })
 		{
 			Assert.Contains(line, output);
 		}
@@ -40,7 +40,7 @@ public class HudTests
 		foreach (string flag in new[] { "lostObj", "crashed", "outOfTime" })
 		{
 			string output = Run(5, flag, 400, 250);
-			foreach (string line in new[] { "mainbg at", "gameovertitle at", "restar at", "loading at", "crash 1" })
+			foreach (string line in new[] { "mainbg at", "gameovertitle at", "restar at", "loading at", "load level 5", "crash 1" })
 			{
 				Assert.Contains(line, output);
 			}
