@@ -45,8 +45,6 @@ public class HudController : MonoBehaviour
 		// pass throws.
 		if (((Car)GameObject.Find("Car").GetComponent(typeof(Car))).clear)
 		{
-			// Integer division truncates before the multiply. At width 1000, Screen.width / 72 *
-			// 28 gives 13 * 28 = 364 rather than 388.
 			GUI.Label(new Rect((float)(Screen.width / 6 * 2), (float)(Screen.height / 10), (float)(Screen.width / 3), (float)(Screen.height / 10 * 8)), string.Empty, "mainbg");
 			GUI.Label(new Rect((float)(Screen.width / 6 * 2), (float)(Screen.height / 10), (float)(Screen.width / 3), (float)(Screen.height / 10 * 2)), string.Empty, "cleartitlr");
 			PlayerPrefs.SetInt("crash", 1);
@@ -54,19 +52,19 @@ public class HudController : MonoBehaviour
 			// sending NextLevel.
 			if (Application.loadedLevel != 11)
 			{
-				if (GUI.Button(new Rect((float)(Screen.width / 72 * 28), (float)(Screen.height / 20 * 7), (float)(Screen.width / 4), (float)(Screen.height / 10 * 2)), string.Empty, "nextlevel"))
+				if (GUI.Button(new Rect((float)(Screen.width * 28 / 72), (float)(Screen.height / 20 * 7), (float)(Screen.width / 4), (float)(Screen.height / 10 * 2)), string.Empty, "nextlevel"))
 				{
 					showwindow = true;
 					// There must be a NextLevel receiver on this same GameObject.
 					gameObject.SendMessage("NextLevel");
 				}
 			}
-			else if (GUI.Button(new Rect((float)(Screen.width / 72 * 28), (float)(Screen.height / 120 * 7), (float)(Screen.width / 4), (float)(Screen.height / 10 * 2)), string.Empty, "level10clear"))
+			else if (GUI.Button(new Rect((float)(Screen.width * 28 / 72), (float)(Screen.height / 120 * 7), (float)(Screen.width / 4), (float)(Screen.height / 10 * 2)), string.Empty, "level10clear"))
 			{
 				showwindow = true;
 				Application.LoadLevel(0);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 72 * 28), (float)(Screen.height / 10 * 6), (float)(Screen.width / 4), (float)(Screen.height / 10 * 2)), string.Empty, "moregames"))
+			if (GUI.Button(new Rect((float)(Screen.width * 28 / 72), (float)(Screen.height / 10 * 6), (float)(Screen.width / 4), (float)(Screen.height / 10 * 2)), string.Empty, "moregames"))
 			{
 				Application.OpenURL("market://search?q=pub:Example Studio");
 			}
@@ -77,12 +75,12 @@ public class HudController : MonoBehaviour
 			PlayerPrefs.SetInt("crash", 1);
 			GUI.Label(new Rect((float)(Screen.width / 6 * 2), (float)(Screen.height / 10), (float)(Screen.width / 3), (float)(Screen.height / 10 * 8)), string.Empty, "mainbg");
 			GUI.Label(new Rect((float)(Screen.width / 6 * 2), (float)(Screen.height / 10), (float)(Screen.width / 3), (float)(Screen.height / 10 * 2)), string.Empty, "gameovertitle");
-			if (GUI.Button(new Rect((float)(Screen.width / 72 * 28), (float)(Screen.height / 20 * 7), (float)(Screen.width / 4), (float)(Screen.height / 10 * 2)), string.Empty, "restar"))
+			if (GUI.Button(new Rect((float)(Screen.width * 28 / 72), (float)(Screen.height / 20 * 7), (float)(Screen.width / 4), (float)(Screen.height / 10 * 2)), string.Empty, "restar"))
 			{
 				showwindow = true;
 				gameObject.SendMessage("Restart");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 72 * 28), (float)(Screen.height / 10 * 6), (float)(Screen.width / 4), (float)(Screen.height / 10 * 2)), string.Empty, "moregames"))
+			if (GUI.Button(new Rect((float)(Screen.width * 28 / 72), (float)(Screen.height / 10 * 6), (float)(Screen.width / 4), (float)(Screen.height / 10 * 2)), string.Empty, "moregames"))
 			{
 				Application.OpenURL("market://search?q=pub:Example Studio");
 			}

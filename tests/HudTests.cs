@@ -19,7 +19,7 @@ public class HudTests
 	{
 		Assert.DoesNotContain("loading", Run(3, "clear", -1, -1));
 		string output = Run(3, "clear", 400, 250);
-		foreach (string line in new[] { "mainbg at", "cleartitlr at", "nextlevel at", "moregames at", "loading at", "load level 4", "crash 1" })
+		foreach (string line in new[] { "mainbg at", "cleartitlr at", "nextlevel at 388,210 250x120", "moregames at 388,360 250x120", "loading at", "load level 4", "crash 1" })
 		{
 			Assert.Contains(line, output);
 		}
@@ -30,7 +30,7 @@ public class HudTests
 	public void LastLevelButtonLoadsSceneZero()
 	{
 		string output = Run(11, "clear", 400, 50);
-		Assert.Contains("level10clear at", output);
+		Assert.Contains("level10clear at 388,35 250x120", output);
 		Assert.Contains("load level 0", output);
 	}
 
@@ -40,7 +40,7 @@ public class HudTests
 		foreach (string flag in new[] { "lostObj", "crashed", "outOfTime" })
 		{
 			string output = Run(5, flag, 400, 250);
-			foreach (string line in new[] { "mainbg at", "gameovertitle at", "restar at", "loading at", "load level 5", "crash 1" })
+			foreach (string line in new[] { "mainbg at", "gameovertitle at", "restar at 388,210 250x120", "loading at", "load level 5", "crash 1" })
 			{
 				Assert.Contains(line, output);
 			}
