@@ -32,12 +32,11 @@ public class HudController : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		Rect position = new Rect(0f, 0f, (float)Screen.width, (float)Screen.height);
 		GUI.skin = HudSkin;
 		// Only a button press sets showwindow. From that frame on, the full-screen "loading"
 		// window is drawn over the HUD.
-		if (showwindow == flag)
+		if (showwindow)
 		{
 			position = GUI.Window(0, position, DoMyWindow, string.Empty, "loading");
 		}
